@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public class MonoBehaviour
     {
-        // Calls the named method of this component, private or not, as Unity does for Start.
+        // Reaches private methods too, as Unity does for Start.
         public void SendMessage(string methodName)
         {
             GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)

@@ -7,7 +7,7 @@ using UnityEngine.Events;
 using Xunit;
 using static ConsoleCapture;
 
-// Joins the components as a scene does; each test enables the relay when its scene starts.
+// Joins the components as a scene does; each test enables the relay.
 public class NetworkTests : IDisposable
 {
     readonly CallbackEventRelay relay = new CallbackEventRelay
