@@ -31,14 +31,13 @@ public class LogTests
     }
 
     [Fact]
-    public void ErrorsReachTheirStreams()
+    public void ErrorsReachTheErrorStream()
     {
-        var (output, error) = Run(() =>
+        var (_, error) = Run(() =>
         {
             Log.Error();
             Log.Error(new InvalidOperationException("boom"));
         });
-        Assert.Equal("[ERROR]: Unmanaged game state reported!" + NL, error);
-        Assert.Equal("[EXCEPTION]: boom" + NL, output);
+        Assert.Equal($"[ERROR]: Unmanaged game state reported!{NL}[EXCEPTION]: boom{NL}", error);
     }
 }

@@ -21,7 +21,7 @@ namespace AuraToolkit {
 
         public static void Error(Exception exception) {
             // Has no enable flag, so it always logs; only the exception's Message is written.
-            Debug.Log("[EXCEPTION]: " + exception.Message);
+            Debug.LogError("[EXCEPTION]: " + exception.Message);
         }
     }
 }
