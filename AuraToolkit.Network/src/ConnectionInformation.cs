@@ -3,12 +3,12 @@ using UnityEngine;
 
 namespace AuraToolkit.Network
 {
+    /// <summary>
+    /// Serializable so TestInfo is editable in the inspector.
+    /// </summary>
     [System.Serializable]
     public struct ConnectionInformation
     {
-        /// <summary>
-        /// Serializable so TestInfo is editable in the inspector.
-        /// </summary>
         public string nickName;
         public string roomName;
         public int maxPlayers;
